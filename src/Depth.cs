@@ -9,13 +9,13 @@ public class Depth : MonoBehaviour
 {
 	public Material m;
 
-	void start()
+	void Start()
 	{
 		GetComponent<Camera>().depthTextureMode = DepthTextureMode.DepthNormals;
 	}
 
 	// Postprocess the image
-	void onRenderImage (RenderTexture source, RenderTexture destination)
+	void OnRenderImage (RenderTexture source, RenderTexture destination)
 	{
 		Graphics.Blit (source, destination, m);
 	}

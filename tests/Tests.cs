@@ -12,6 +12,13 @@ public class SceneTests
 	}
 
 	[Fact]
+	public void Depth()
+	{
+		Assert.Equal(DepthTextureMode.DepthNormals, Scene.main.depthTextureMode);
+		Assert.Same(Scene.main.GetComponent<Depth>().m, Graphics.lastBlit);
+	}
+
+	[Fact]
 	public void EnableDepthNormal() => Assert.Equal(DepthTextureMode.DepthNormals, Scene.env.depthTextureMode);
 
 	[Fact]
