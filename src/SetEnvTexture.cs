@@ -9,11 +9,11 @@ public class SetEnvTexture : MonoBehaviour {
     {
         t_cam = gameObject.GetComponent<Camera>();
         
-        // Release frees the old target's GPU memory, but the camera keeps it assigned.
         if (t_cam.targetTexture != null)
             t_cam.targetTexture.Release();
         
         RenderTexture texBuffer = new RenderTexture(Screen.width, Screen.height, 24);
+        t_cam.targetTexture = texBuffer;
         
         // sharedMaterial changes every renderer using this material, not only this sphere.
         sphere_prefab.GetComponent<Renderer>().sharedMaterial.SetTexture("_MainTexture", texBuffer);

@@ -22,6 +22,13 @@ public class SceneTests
 	public void EnableDepthNormal() => Assert.Equal(DepthTextureMode.DepthNormals, Scene.env.depthTextureMode);
 
 	[Fact]
+	public void SetEnvTexture()
+	{
+		Assert.NotNull(Scene.env.targetTexture);
+		Assert.Same(Scene.env.targetTexture, Scene.sphere.GetComponent<Renderer>().sharedMaterial.textures["_MainTexture"]);
+	}
+
+	[Fact]
 	public void SpawnSpheres()
 	{
 		GameObject.Step(0.5f);
