@@ -9,12 +9,12 @@ namespace UnityEngine;
 public class Object
 {
 	public static void Destroy(Object obj, float t = 0) => ((GameObject)obj).dieAt = GameObject.time + t;
-	public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
+	public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
 	{
-		var copy = new GameObject { components = ((Component)original).gameObject.components.Select(c => (Component)c.MemberwiseClone()).ToList() };
+		var copy = new GameObject { components = (original as Component).gameObject.components.Select(c => (Component)c.MemberwiseClone()).ToList() };
 		copy.components.ForEach(c => c.gameObject = copy);
 		copy.transform.position = position;
-		return copy.transform;
+		return copy.transform as T;
 	}
 }
 
